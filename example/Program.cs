@@ -11,7 +11,7 @@ public static class Program
 		Host.Step();
 		Console.WriteLine("Stage start: {0} balls", Global.ballCount);
 
-		foreach (string target in new string[] { "Can_Org", "Can_Bonus", "Can_Death" })
+		foreach (string target in new string[] { "Can_Org", "Can_Ice", "Can_Bonus", "Can_Death" })
 		{
 			Host.Press("Fire1", new Vector3(Screen.width / 2, Screen.height / 2, 0.0f));
 			Host.Step();
@@ -21,6 +21,9 @@ public static class Program
 			Console.WriteLine("Ball hits {0}: {1} balls left; scene: {2}", target, Global.ballCount,
 				string.Join(", ", Host.Scene.ConvertAll(g => g.name)));
 		}
+
+		Can beside = GameObject.Find("Can_Org").GetComponent<Can>();
+		Console.WriteLine("Can_Org beside Can_Ice wears the ice texture: {0}", beside.renderer.material.GetTexture("_MainTex") == beside.texIce);
 	}
 
 	// 씬에 있는 그대로 : 카메라, Global, 버튼 사운드, 공 던지는 컨트롤러, 판정선, 깡통들
@@ -53,7 +56,7 @@ public static class Program
 			shoot.ballPrefab[i] = ball.gameObject;
 		}
 
-		string[] cans = { "Can_Org", "Can_Bonus", "Can_Death" };
+		string[] cans = { "Can_Org", "Can_Ice", "Can_Bonus", "Can_Death", "Can_Org" };
 		for (int i = 0; i < cans.Length; i++)
 		{
 			Can can = new GameObject(cans[i]) { tag = "TG_Can" }.AddComponent<Can>();
@@ -63,7 +66,9 @@ public static class Program
 			can.texIce = new Texture();
 			can.texLight = new Texture();
 			can.texInvisible = new Texture();
-			can.transform.position = new Vector3(i * 3.0f - 3.0f, 2.0f, 20.0f);
+			can.transform.position = new Vector3(i * 2.5f - 5.0f, 2.0f, 20.0f);
+			if (cans[i] == "Can_Ice")
+				can.gameObject.AddComponent<SpecialCan>();
 		}
 		return shoot;
 	}

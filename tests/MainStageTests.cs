@@ -115,6 +115,20 @@ public class MainStageTests : SceneTest
 	}
 
 	[Fact]
+	public void IceCanFreezesTheCansNearItAndIsGone()
+	{
+		GameObject ice = GameObject.Find("Can_Ice");
+		Host.Collide(Throw(), ice);
+		Host.Step();
+
+		Can near = Named("Can_Org")[0].GetComponent<Can>();
+		Can far = Named("Can_Org")[1].GetComponent<Can>();
+		Assert.Same(near.texIce, near.renderer.material.GetTexture("_MainTex"));
+		Assert.Null(far.renderer.material.GetTexture("_MainTex"));
+		Assert.DoesNotContain(ice, Host.Scene);
+	}
+
+	[Fact]
 	public void CanTracksMovingPlaysItsSoundAndBreaksItsJoint()
 	{
 		Can can = GameObject.Find("Can_Org").GetComponent<Can>();

@@ -143,6 +143,11 @@ namespace UnityEngine
 		{
 			return Host.Scene.Find(g => g.tag == tag);
 		}
+
+		public static GameObject[] FindGameObjectsWithTag(string tag)
+		{
+			return Host.Scene.FindAll(g => g.tag == tag).ToArray();
+		}
 	}
 
 	public class Transform : Component
