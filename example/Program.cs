@@ -26,8 +26,8 @@ public static class Program
 		Console.WriteLine("Can_Org beside Can_Ice wears the ice texture: {0}", beside.renderer.material.GetTexture("_MainTex") == beside.texIce);
 	}
 
-	// 씬에 있는 그대로 : 카메라, Global, 버튼 사운드, 공 던지는 컨트롤러, 판정선, 깡통들
-	public static ShootBall BuildStage()
+	// 장면 전환 스크립트를 가진 메인 카메라와 서브 카메라
+	public static GameObject BuildCameras()
 	{
 		GameObject mainCam = new GameObject("Main_Cam") { tag = "MainCamera" };
 		mainCam.AddComponent<Camera>();
@@ -35,6 +35,13 @@ public static class Program
 		mainCam.AddComponent<SceneTransition>();
 		mainCam.transform.position = new Vector3(0.0f, 5.0f, 0.0f);
 		new GameObject("SubCamera") { tag = "SubCamera" }.AddComponent<Camera>();
+		return mainCam;
+	}
+
+	// 씬에 있는 그대로 : 카메라, Global, 버튼 사운드, 공 던지는 컨트롤러, 판정선, 깡통들
+	public static ShootBall BuildStage()
+	{
+		GameObject mainCam = BuildCameras();
 		new GameObject("Global").AddComponent<Global>();
 		new GameObject("Button_SD").AddComponent<AudioSource>();
 

@@ -24,10 +24,7 @@ public abstract class SceneTest
 	// 보너스 스테이지 씬 : 카운트다운, 컨트롤러 (ShootBall, BonusShoot), 떨어뜨릴 깡통 프리팹, 점수판
 	protected static BonusStage BuildBonusStage()
 	{
-		GameObject mainCam = new GameObject("Main_Cam") { tag = "MainCamera" };
-		mainCam.AddComponent<Camera>();
-		mainCam.AddComponent<Renderer>();
-		mainCam.AddComponent<SceneTransition>();
+		GameObject mainCam = Program.BuildCameras();
 		new GameObject("ReadyGo_SD").AddComponent<AudioSource>();
 
 		BonusStage stage = new GameObject("BonusStage").AddComponent<BonusStage>();
@@ -74,6 +71,14 @@ public abstract class SceneTest
 		countDown.count = 3;
 		countDown.script = stage;
 		return stage;
+	}
+
+	// 렌더러를 가진 오브젝트에 스크립트 하나
+	protected static T Make<T>(string name) where T : Component, new()
+	{
+		GameObject go = new GameObject(name);
+		go.AddComponent<Renderer>();
+		return go.AddComponent<T>();
 	}
 
 	protected static List<GameObject> Named(string name)

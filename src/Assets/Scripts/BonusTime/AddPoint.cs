@@ -29,8 +29,11 @@ public class AddPoint : MonoBehaviour
 	{
 		if (bStarted)
 		{
-			Global.score ++;
-			localPoint --;
+			if (localPoint > 0)		// 0점이면 더하지 않고 다음 스테이지로
+			{
+				Global.score ++;
+				localPoint --;
+			}
 
 			if (!countSND.isPlaying)
 				countSND.Play();
