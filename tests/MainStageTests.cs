@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -9,6 +10,11 @@ public class MainStageTests : SceneTest
 	public MainStageTests()
 	{
 		shoot = Program.BuildStage();
+	}
+
+	static List<GameObject> Named(string name)
+	{
+		return Host.Scene.FindAll(g => g.name == name);
 	}
 
 	GameObject Throw()

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -79,10 +78,5 @@ public abstract class SceneTest
 		GameObject go = new GameObject(name);
 		go.AddComponent<Renderer>();
 		return go.AddComponent<T>();
-	}
-
-	protected static List<GameObject> Named(string name)
-	{
-		return Host.Scene.FindAll(g => g.name == name);
 	}
 }
