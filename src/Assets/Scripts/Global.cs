@@ -108,7 +108,7 @@ public class Global : MonoBehaviour
 			rwidth = (float)iwidth * 16 / iheight;
 			
 			wtarget /= rwidth;
-			rwidth = 10.0f / (float)rwidth;
+			rwidth = 10.0f / rwidth;
 			rheight = 1;
 		}
 		
