@@ -10,12 +10,11 @@ public class ChangeBall : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		int current = Global.currentBallType;
 		alreadyBuy = new bool[7];
 		alreadyBuy[0] = true;	// 기본공은 항상 가능
 
 		for (int i=1; i<7; i++) {
-			alreadyBuy[i] = (Global.buyableItems[i-1]) == 0 ? false : true;
+			alreadyBuy[i] = Global.buyableItems[i-1] != 0;
 		}
 
 		for (int i=0; i<7; i++) {
@@ -25,7 +24,7 @@ public class ChangeBall : MonoBehaviour
 		}
 
 		// 위치를 초기화해주는 부분
-		selected.position = items[current].position;
+		selected.position = items[Global.currentBallType].position;
 	}
 
 	void Update () 
